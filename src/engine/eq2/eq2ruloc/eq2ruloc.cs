@@ -385,6 +385,7 @@ namespace eq2ruloc
 
         private void LV_List_Resize(object sender, EventArgs e)
         {
+            if (this.LV_List.Columns.Count < 3) return;
             double wListMax = this.LV_List.Width - 23;
             this.LV_List.Columns[0].Width = (int)(wListMax * 0.3);
             this.LV_List.Columns[1].Width = (int)(wListMax * 0.4);
