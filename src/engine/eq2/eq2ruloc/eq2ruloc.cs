@@ -191,7 +191,7 @@ namespace eq2ruloc
             string[] prefixLines = new string[] { 
             "## CidLength:\t6412", 
             "## Count:\t" + datLines,
-            "## Date:\t" + String.Format("{0:ddd MMM d HH:mm:ss MSK yyyy}",DateTime.Now),
+            "## Date:\t" + String.Format("{0:ddd MMM d HH:mm:ss 'MSK' yyyy}",DateTime.Now),
             "## Game:\tEQII",
             "## Locale:\ten_US + ru_RU",
             "## MD5CheckSum:\t" + BitConverter.ToString((new MD5CryptoServiceProvider()).ComputeHash(dataBytes)).Replace("-",String.Empty), 
@@ -271,7 +271,7 @@ namespace eq2ruloc
         {
             if (datLines > 0)
             {
-                outputDir = new DirectoryInfo(this.datFile.DirectoryName + "\\out");
+                outputDir = new DirectoryInfo(Path.Combine(this.datFile.DirectoryName, "out"));
                 if (!outputDir.Exists)
                 {
                     outputDir.Create();
@@ -292,8 +292,8 @@ namespace eq2ruloc
 
         void bgwSaveEN_DoWork(object sender, DoWorkEventArgs e)
         {
-            FileInfo pF = new FileInfo(this.outputDir.FullName + "\\" + this.datFile.Name);
-            FileInfo pFDir = new FileInfo(this.outputDir.FullName + "\\" + this.dirFile.Name);
+            FileInfo pF = new FileInfo(Path.Combine(this.outputDir.FullName, this.datFile.Name));
+            FileInfo pFDir = new FileInfo(Path.Combine(this.outputDir.FullName, this.dirFile.Name));
             StringBuilder sb = new StringBuilder();
             
             StringBuilder sout = new StringBuilder();
@@ -302,7 +302,7 @@ namespace eq2ruloc
             
             for (long i = 0; i < datLines; i++)
             {
-                sout.AppendLine(getLines[i, 1] + "\t" + getLines[i, 2] + "\t" + getLines[i, 3]);
+                sout.Append(getLines[i, 1] + "\t" + getLines[i, 2] + "\t" + getLines[i, 3] + "\r\n");
             }
             
             byte[] dataBytes = Encoding.UTF8.GetBytes(sout.ToString());
