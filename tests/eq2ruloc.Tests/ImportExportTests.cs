@@ -99,7 +99,6 @@ namespace eq2ruloc.Tests
         public void ExportWritesBothFilesToOutWithOffsetsThatPickEachEntry()
         {
             this.Open(this.WritePair(3, 3));
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Button export = this.Field<Button>("BTN_Export");
             this.WithDialogs(null, () =>
             {
