@@ -50,7 +50,7 @@ namespace eq2ruloc.Tests
             Assert.Equal("Text 1\r\nnext line\r\n42\tmore", this.Field<string[,]>("getLines")[1, 3]);
             Assert.Equal("/ DAT Строк: 3 / DIR Строк: 3", this.Field<ToolStripStatusLabel>("toolStripStatusLabel2").Text);
             Assert.Equal(new[] { "Dir и Dat файлы полностью загружены!" }, this.messages);
-            long[,] indexes = this.Field<long[,]>("indexArrow");
+            long[,] indexes = this.Field<long[,]>("indexArray");
             Assert.Equal(3, indexes[0, 2]);
             for (int k = 1; k < 3; k++)
                 Assert.Equal(indexes[k - 1, 2] + indexes[k - 1, 3] + 2, indexes[k, 2]);

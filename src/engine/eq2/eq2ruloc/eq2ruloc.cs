@@ -21,7 +21,7 @@ namespace eq2ruloc
         BackgroundWorker bgwLoad = null;
 
         string[,] getLines;
-        long[,] indexArrow = null;
+        long[,] indexArray = null;
         long curCode = 0;
         byte[] prefBytes = null;
         StringBuilder sbDirPrefix = null;
@@ -161,7 +161,7 @@ namespace eq2ruloc
                         if (datLines != dirLines)
                         {
                             MessageBox.Show("Ошибка! Несовпадение количества строк в Dat и Dir файлах. Очистка ресурсов.\nСтрок в Dat файле: "+datLines+", Строк в Dir файле: "+dirLines+".");
-                            indexArrow = null;
+                            indexArray = null;
                         }
                         else
                         {
@@ -248,14 +248,14 @@ namespace eq2ruloc
                 long idOffset;
                 long cBytesLength;
                 idOffset = 3;
-                indexArrow = new long[datLines,4];
+                indexArray = new long[datLines,4];
                 long k = 0;
                 while (k < datLines)
                 {
                     cBytesLength = Encoding.UTF8.GetBytes(getLines[k, 1] + "\t" + getLines[k, 2] + "\t" + getLines[k, 3]).Length;
-                    indexArrow[k, 0] = k;
-                    indexArrow[k, 2] = idOffset;
-                    indexArrow[k, 3] = cBytesLength;
+                    indexArray[k, 0] = k;
+                    indexArray[k, 2] = idOffset;
+                    indexArray[k, 3] = cBytesLength;
                     idOffset = idOffset + cBytesLength + 2;
                     k++;
                 }
@@ -315,7 +315,7 @@ namespace eq2ruloc
             
             for (long k = 0; k < datLines; k++)
             {
-                sb.AppendLine(getLines[k, 1] + "\t" + this.indexArrow[k, 2] + "\t" + this.indexArrow[k, 3] + "\td");
+                sb.AppendLine(getLines[k, 1] + "\t" + this.indexArray[k, 2] + "\t" + this.indexArray[k, 3] + "\td");
             }
            
             try
@@ -415,11 +415,11 @@ namespace eq2ruloc
                     descByteLenght.Length.ToString() + 
                     " = " + 
                     (nameByteLenght.Length + 1 + stypeByteLength.Length + 1 + descByteLenght.Length).ToString();
-                if (indexArrow != null && indexArrow.Length != 0)
+                if (indexArray != null && indexArray.Length != 0)
                 {
-                    LBL_ArrayLenght.Text = "ДлинаВИндексе: " + this.indexArrow[pos, 3].ToString();
-                    LBL_StartIndex.Text = "СтартовыйИндекс: " + this.indexArrow[pos, 2].ToString();
-                    LBL_NextIndex.Text = "СледующийИндекс: " + (this.indexArrow[pos, 2] + this.indexArrow[pos, 3] + 2).ToString();
+                    LBL_ArrayLenght.Text = "ДлинаВИндексе: " + this.indexArray[pos, 3].ToString();
+                    LBL_StartIndex.Text = "СтартовыйИндекс: " + this.indexArray[pos, 2].ToString();
+                    LBL_NextIndex.Text = "СледующийИндекс: " + (this.indexArray[pos, 2] + this.indexArray[pos, 3] + 2).ToString();
                 }
             }
         }
