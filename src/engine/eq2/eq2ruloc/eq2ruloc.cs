@@ -113,24 +113,24 @@ namespace eq2ruloc
                         long lineIndex = -1;
                         foreach (string line in File.ReadAllLines(datFile.FullName, System.Text.Encoding.UTF8))
                         {
-                            string[] line2 = line.Split(this.sChar);
-                            long rr;
+                            string[] fields = line.Split(this.sChar);
+                            long code;
 
-                            if (long.TryParse(line2[0], out rr))
+                            if (long.TryParse(fields[0], out code))
                             {
-                                if (rr > 500)
+                                if (code > 500)
                                 {
                                     pos++;
-                                    curCode = rr;
+                                    curCode = code;
                                     lineIndex++;
                                     getLines[pos, 0] = lineIndex.ToString();
-                                    getLines[pos, 1] = rr.ToString();
-                                    getLines[pos, 2] = line2[1];
-                                    getLines[pos, 3] = line2[2];
-                                    if (line2.Length > 3)
+                                    getLines[pos, 1] = code.ToString();
+                                    getLines[pos, 2] = fields[1];
+                                    getLines[pos, 3] = fields[2];
+                                    if (fields.Length > 3)
                                     {
-                                        for (int i = 3; i < line2.Length; i++)
-                                            getLines[pos, 3] += "\t" + line2[i];
+                                        for (int i = 3; i < fields.Length; i++)
+                                            getLines[pos, 3] += "\t" + fields[i];
                                     }
                                     datLines++;
                                 }
@@ -147,9 +147,9 @@ namespace eq2ruloc
 
                         lineIndex = 0;
                         dirLines = 0;
-                        foreach (string com in File.ReadAllLines(dirFile.FullName, System.Text.Encoding.UTF8))
+                        foreach (string dirLine in File.ReadAllLines(dirFile.FullName, System.Text.Encoding.UTF8))
                         {
-                            if (!com.Contains("##"))
+                            if (!dirLine.Contains("##"))
                             {
                                 lineIndex++;
                                 dirLines++;
