@@ -109,7 +109,6 @@ namespace eq2ruloc
                     if (datFile.Exists)
                     {
                         getLines = new string[File.ReadAllLines(datFile.FullName).Length, 4];
-                        StringBuilder sb = new StringBuilder();
                         long lineIndex = -1;
                         foreach (string line in File.ReadAllLines(datFile.FullName, System.Text.Encoding.UTF8))
                         {
@@ -145,13 +144,11 @@ namespace eq2ruloc
                             }
                         }
 
-                        lineIndex = 0;
                         dirLines = 0;
                         foreach (string dirLine in File.ReadAllLines(dirFile.FullName, System.Text.Encoding.UTF8))
                         {
                             if (!dirLine.Contains("##"))
                             {
-                                lineIndex++;
                                 dirLines++;
                             }
                         }
@@ -297,8 +294,6 @@ namespace eq2ruloc
             StringBuilder sb = new StringBuilder();
             
             StringBuilder sout = new StringBuilder();
-            string data = string.Empty;
-            string dir = string.Empty;
             
             for (long i = 0; i < datLines; i++)
             {
