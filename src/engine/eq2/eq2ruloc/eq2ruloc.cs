@@ -36,12 +36,12 @@ namespace eq2ruloc
             toolStripStatusLabel3.Text = string.Empty;
             toolStripStatusLabel4.Text = string.Empty;
 
-            LBL_UID.Text = string.Concat("ИД: ");
-            LBL_Code.Text = string.Concat("Код: ");
-            LBL_Lenght.Text = string.Concat("Длина: ");
-            LBL_ArrayLenght.Text = string.Concat("ДлинаВИндексах: ");
-            LBL_StartIndex.Text = string.Concat("СтартовыйИндекс: ");
-            LBL_NextIndex.Text = string.Concat("СледующийИндекс: ");
+            LBL_UID.Text = "ИД: ";
+            LBL_Code.Text = "Код: ";
+            LBL_Lenght.Text = "Длина: ";
+            LBL_ArrayLenght.Text = "ДлинаВИндексах: ";
+            LBL_StartIndex.Text = "СтартовыйИндекс: ";
+            LBL_NextIndex.Text = "СледующийИндекс: ";
 
             string[] columns = new string[] { "ИД", "Код", "Тип" };
             foreach (string column in columns)
@@ -162,7 +162,7 @@ namespace eq2ruloc
                         }
                         else
                         {
-                            MessageBox.Show(string.Concat("Dir и Dat файлы полностью загружены!"));
+                            MessageBox.Show("Dir и Dat файлы полностью загружены!");
                         }
 
                         this.splitContainer2.Enabled = true;
@@ -179,7 +179,7 @@ namespace eq2ruloc
             }
             catch (Exception e)
             {
-                MessageBox.Show(string.Concat("ошибка: " + e.Message + "\nВозможно файл не выбран"));
+                MessageBox.Show("ошибка: " + e.Message + "\nВозможно файл не выбран");
             }
         }
         
