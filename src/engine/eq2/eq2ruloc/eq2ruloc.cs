@@ -69,7 +69,7 @@ namespace eq2ruloc
             this.openFileDialog1.Filter = "(*.dat)|*.dat";
             this.openFileDialog1.DefaultExt = "*.dat";
             this.openFileDialog1.FileName = "*.dat";
-            if (this.openFileDialog1.ShowDialog().ToString() == "OK")
+            if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 datFile = new FileInfo(this.openFileDialog1.FileName);
                 dirFile = new FileInfo(datFile.FullName.Replace(".dat", ".dir"));
