@@ -47,7 +47,7 @@ namespace eq2ruloc
             foreach (string column in columns)
                 LV_List.Columns.Add(column);
 
-            prefBytes = new byte[] { 239, 187, 191 };
+            prefBytes = Encoding.UTF8.GetPreamble();
             splitContainer2.Enabled = false;
         }
 
@@ -244,7 +244,7 @@ namespace eq2ruloc
             {
                 long idOffset;
                 long cBytesLength;
-                idOffset = 3;
+                idOffset = this.prefBytes.Length;
                 indexArray = new long[datLines,4];
                 long k = 0;
                 while (k < datLines)
@@ -301,9 +301,9 @@ namespace eq2ruloc
             }
             
             byte[] dataBytes = Encoding.UTF8.GetBytes(sout.ToString());
-            byte[] newDataBytes = new byte[dataBytes.Length + 3];
+            byte[] newDataBytes = new byte[dataBytes.Length + this.prefBytes.Length];
             this.prefBytes.CopyTo(newDataBytes, 0);
-            dataBytes.CopyTo(newDataBytes, 3);
+            dataBytes.CopyTo(newDataBytes, this.prefBytes.Length);
 
             SetPrefix(dataBytes);
             sb.Append(sbDirPrefix.ToString());
